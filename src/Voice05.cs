@@ -62,8 +62,8 @@ public class Voice05 : MonoBehaviour
 				} else {
 					// The final line plays on each later pass. The counter resets and the button
 					// becomes usable (alpha 0.5, interactable) only on a pass where
-					// SoundPlayer.Playing is not 1 right after PlayVo, so that check sees the
-					// state just after this line started.
+					// SoundPlayer.Playing is not 1 right after PlayVo; Playing tells the voice as
+					// of the last frame, before this line started.
 					sp.PlayVo ("306");
 					if(SoundPlayer.Playing != 1){
 						PauseSwitchScript.LoopCnt = 0;

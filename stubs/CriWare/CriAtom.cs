@@ -20,7 +20,7 @@ public static class CriAtom {
 
 public class CriAtomSource : MonoBehaviour {
 
-	public enum Status { Stop, Prep, Playing, PlayEnd, Error }
+	public enum Status { Stop, Playing, PlayEnd }
 
 	public string cueSheet;
 	public string cueName;

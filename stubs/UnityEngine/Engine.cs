@@ -2,6 +2,8 @@
 // call, keeping their state in memory and printing what would be seen outside the game.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 
 namespace UnityEngine {
@@ -91,33 +93,53 @@ namespace UnityEngine {
 		public static bool fullScreen;
 	}
 
-	// Kept in memory, so only for one run.
 	public static class PlayerPrefs {
 
-		static readonly Dictionary<string, object> prefs = new Dictionary<string, object> ();
+		// Kept in one file beside the program, read at first use, so that they outlive a run as Unity's do.
+		static readonly string file = Path.Combine (AppContext.BaseDirectory, "PlayerPrefs.txt");
+		static Dictionary<string, object> prefs;
+
+		static Dictionary<string, object> Prefs {
+			get {
+				if (prefs == null) {
+					prefs = new Dictionary<string, object> ();
+					foreach (string line in File.Exists (file) ? File.ReadAllLines (file) : new string[0]) {
+						string[] f = line.Split ('\t');
+						prefs[f[0]] = f[1] == "int" ? int.Parse (f[2], CultureInfo.InvariantCulture) : (object)float.Parse (f[2], CultureInfo.InvariantCulture);
+					}
+				}
+				return prefs;
+			}
+		}
+
+		static void Set (string key, object value) {
+			Prefs[key] = value;
+			File.WriteAllLines (file, prefs.Select (p => p.Key + "\t" + (p.Value is int ? "int" : "float") + "\t" + Convert.ToString (p.Value, CultureInfo.InvariantCulture)));
+		}
 
 		public static void SetInt (string key, int value) {
-			prefs[key] = value;
+			Set (key, value);
 		}
 
 		public static int GetInt (string key, int defaultValue = 0) {
-			return prefs.TryGetValue (key, out object value) && value is int i ? i : defaultValue;
+			return Prefs.TryGetValue (key, out object value) && value is int i ? i : defaultValue;
 		}
 
 		public static void SetFloat (string key, float value) {
-			prefs[key] = value;
+			Set (key, value);
 		}
 
 		public static float GetFloat (string key, float defaultValue = 0f) {
-			return prefs.TryGetValue (key, out object value) && value is float f ? f : defaultValue;
+			return Prefs.TryGetValue (key, out object value) && value is float f ? f : defaultValue;
 		}
 
 		public static bool HasKey (string key) {
-			return prefs.ContainsKey (key);
+			return Prefs.ContainsKey (key);
 		}
 
 		public static void DeleteAll () {
-			prefs.Clear ();
+			Prefs.Clear ();
+			File.Delete (file);
 		}
 	}
 

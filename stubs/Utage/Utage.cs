@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Linq;
 using UnityEngine;
 
 namespace Utage {
@@ -15,6 +16,10 @@ namespace Utage {
 		public void JumpScenario (string label) {
 			Console.WriteLine ("AdvEngine.JumpScenario " + label);
 			jumpedLabel = label;
+		}
+
+		public override string ToString () {
+			return "label " + jumpedLabel + Param;
 		}
 	}
 
@@ -30,6 +35,10 @@ namespace Utage {
 		public object GetParameter (string key) {
 			values.TryGetValue (key, out object value);
 			return value;
+		}
+
+		public override string ToString () {
+			return string.Concat (values.Select (v => " " + v.Key + " " + v.Value));
 		}
 	}
 

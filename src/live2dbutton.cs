@@ -129,8 +129,7 @@ using Utage;
 			}
 			else
 			{
-				// In non-zero mode, chapter 8 loads the scene "07" while chapNo is set to 8.
-				FadeManager.Instance.LoadScene("07", 1f);
+				FadeManager.Instance.LoadScene("08", 1f);
 			}
             
 		}

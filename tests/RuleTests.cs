@@ -118,9 +118,8 @@ public class RuleTests : Game {
 		Run ("Live2D BtClick5");
 		Assert.NotNull (GameObject.Find ("05"));
 		SceneManager.LoadScene ("talk");
-		Run ("Live2D BtClick8");
+		Assert.Contains ("SceneManager.LoadScene 08 ", Run ("Live2D BtClick8"));
 		Assert.Equal (8, ButtonClick.chapNo);
-		Assert.NotNull (GameObject.Find ("07"));
 	}
 
 	[Fact]
